@@ -20,7 +20,8 @@ namespace OCDFileConverter
 
         public void Run()
         {
-            new AboutForm().ShowDialog();
+            using (AboutForm form = new AboutForm())
+                form.ShowDialog();
         }
     }
 }

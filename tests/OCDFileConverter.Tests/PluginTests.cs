@@ -21,13 +21,14 @@ namespace OCDFileConverter.Tests
         public void Run_shows_the_About_dialog_until_its_button_closes_it()
         {
             string text = null, product = null, version = null, copyright = null, company = null, description = null;
+            Form form = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 if (Application.OpenForms.Count == 0)
                     return;
                 timer.Stop();
-                Form form = Application.OpenForms[0];
+                form = Application.OpenForms[0];
                 text = form.Text;
                 product = form.Controls["labelProductName"].Text;
                 version = form.Controls["labelVersion"].Text;
@@ -47,6 +48,7 @@ namespace OCDFileConverter.Tests
             Assert.Equal("Copyright © OCDFileConverter", copyright);
             Assert.Equal("OCDFileConverter", company);
             Assert.Equal("OCDFileConverter plug-in", description);
+            Assert.True(form.IsDisposed);
         }
     }
 }
