@@ -5,9 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Reflection;
-using System.Windows.Forms;
 using System.Security.Cryptography;
 
 namespace AboutForms

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using OWLPlugin;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 using System.Reflection;
 using AboutForms;
 
