@@ -16,7 +16,7 @@ namespace AboutForms
             this.labelCompanyName = new System.Windows.Forms.Label();
             this.textBoxDescription = new System.Windows.Forms.TextBox();
             this.okButton = new System.Windows.Forms.Button();
-            this.secondButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // labelProductName
@@ -59,17 +59,17 @@ namespace AboutForms
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
-            // secondButton
+            // cancelButton
             // 
-            this.secondButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.secondButton.Location = new System.Drawing.Point(216, 226);
-            this.secondButton.Name = "secondButton";
-            this.secondButton.Size = new System.Drawing.Size(75, 23);
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(216, 226);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(75, 23);
             // 
             // AboutForm
             // 
             this.AcceptButton = this.okButton;
-            this.CancelButton = this.secondButton;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(384, 261);
             this.Controls.Add(this.labelProductName);
             this.Controls.Add(this.labelVersion);
@@ -77,7 +77,7 @@ namespace AboutForms
             this.Controls.Add(this.labelCompanyName);
             this.Controls.Add(this.textBoxDescription);
             this.Controls.Add(this.okButton);
-            this.Controls.Add(this.secondButton);
+            this.Controls.Add(this.cancelButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -19,7 +19,7 @@ namespace AboutForms
         private System.Windows.Forms.Label labelCompanyName;
         private System.Windows.Forms.TextBox textBoxDescription;
         private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.Button secondButton;
+        private System.Windows.Forms.Button cancelButton;
 
         public AboutForm()
         {
